@@ -1,0 +1,9 @@
+using Bussiness_Layer.DomainModel;
+using Bussiness_Layer.Interface;
+
+namespace Bussiness_Layer.BussinessLayout
+{
+    public class BL_ResourceAuthorDetail : IResourceAuthorDetail<ResourceAuthorDetail>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Bussiness_Layer.Interface
+{
+  public interface IRole<T> where T : class
+    {
+        string Add(T data);
+        IEnumerable<T> LoadData();
+        string Delete(T data);
+        T Update(T data);
+    }
+   
+}
