@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_Author : IAuthor<Author>
+    public class BL_Author : BL_Base<Author>, IAuthor<Author>
     {
     }
 }

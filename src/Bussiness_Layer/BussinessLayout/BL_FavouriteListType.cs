@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_FavouriteListType : IFavouriteListType<FavouriteListType>
+    public class BL_FavouriteListType : BL_Base<FavouriteListType>, IFavouriteListType<FavouriteListType>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_ResourceAuthorDetail : IResourceAuthorDetail<ResourceAuthorDetail>
+    public class BL_ResourceAuthorDetail : BL_Base<ResourceAuthorDetail>, IResourceAuthorDetail<ResourceAuthorDetail>
     {
     }
 }

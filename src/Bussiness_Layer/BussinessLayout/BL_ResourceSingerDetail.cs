@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_ResourceSingerDetail : IResourceSingerDetail<ResourceSingerDetail>
+    public class BL_ResourceSingerDetail : BL_Base<ResourceSingerDetail>, IResourceSingerDetail<ResourceSingerDetail>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_ResourceType : IResourceType<ResourceType>
+    public class BL_ResourceType : BL_Base<ResourceType>, IResourceType<ResourceType>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_Resources : IResources<Resources>
+    public class BL_Resources : BL_Base<Resources>, IResources<Resources>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_Role : IRole<Role>
+    public class BL_Role : BL_Base<Role>, IRole<Role>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_Singer : ISinger<Singer>
+    public class BL_Singer : BL_Base<Singer>, ISinger<Singer>
     {
     }
 }

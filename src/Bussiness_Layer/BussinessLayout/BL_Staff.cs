@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_Staff : IStaff<Staff>
+    public class BL_Staff : BL_Base<Staff>, IStaff<Staff>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_User : IUser<User>
+    public class BL_User : BL_Base<User>, IUser<User>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    public class BL_UserFavouriteList : IUserFavouriteList<UserFavouriteList>
+    public class BL_UserFavouriteList : BL_Base<UserFavouriteList>, IUserFavouriteList<UserFavouriteList>
     {
     }
 }

@@ -3,7 +3,7 @@ using Bussiness_Layer.Interface;
 
 namespace Bussiness_Layer.BussinessLayout
 {
-    internal class BL_UserFavouriteListDetail : IUserFavouriteListDetail<UserFavouriteListDetail>
+    public class BL_UserFavouriteListDetail : BL_Base<UserFavouriteListDetail>, IUserFavouriteListDetail<UserFavouriteListDetail>
     {
     }
 }
