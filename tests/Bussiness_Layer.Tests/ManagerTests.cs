@@ -9,11 +9,18 @@ using Xunit;
 namespace Bussiness_Layer.Tests
 {
     // One class: SelviZaEntities.ConnectionString is a single static setting.
-    public class ManagerTests
+    public class ManagerTests : IDisposable
     {
+        private readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+
         public ManagerTests()
         {
-            SelviZaEntities.ConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            SelviZaEntities.ConnectionString = "Data Source=" + file;
+        }
+
+        public void Dispose()
+        {
+            File.Delete(file);
         }
 
         // Adds two rows, sees both, updates the first, deletes the second, sees the first as updated.
