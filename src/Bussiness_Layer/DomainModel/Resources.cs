@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Bussiness_Layer.DomainModel;
 
 namespace Bussiness_Layer.DomainModel
 {
